@@ -12,6 +12,7 @@ public class UserInterface : MonoBehaviour
 
     public void ReturnToMenu()
 	{
+		Time.timeScale = 1f;
 		SceneManager.LoadScene("MainMenu");
 	}
 

@@ -116,7 +116,9 @@ public class Tests
 	public void ReturnToMenuLoadsMainMenu()
 	{
 		SceneManager.loadedScene = null;
+		level.ui.Pause();
 		level.ui.ReturnToMenu();
 		Assert.Equal("MainMenu", SceneManager.loadedScene);
+		Assert.Equal(1f, Time.timeScale);
 	}
 }
