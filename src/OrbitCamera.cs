@@ -7,7 +7,7 @@ public class OrbitCamera : MonoBehaviour
 {
 
     public Camera camera;
-    bool flag;
+    bool orbit;
     public float perspectiveZoomSpeed = 0.5f;        // The rate of change of the field of view in perspective mode.
     public float orthoZoomSpeed = 0.5f;        // The rate of change of the orthographic size in orthographic mode.
 
@@ -60,19 +60,19 @@ public class OrbitCamera : MonoBehaviour
     }
 
     //This function for switch between cameras
-    public void CameraSwitch(bool what)
+    public void CameraSwitch(bool useOrbit)
     {
         // Ignored during a two-finger pinch so zooming does not also flip the camera mode.
         if (Input.touchCount != 2)
         {
-            flag = what;
+            orbit = useOrbit;
             // True enables the orbit camera, false the follow camera; exactly one stays active.
-            if (flag)
+            if (orbit)
             {
                 camera.GetComponent<RCC_Camera>().enabled = false;
                 camera.GetComponent<RCC_CameraOrbit>().enabled = true;
             }
-            if (!flag)
+            if (!orbit)
             {
                 camera.GetComponent<RCC_Camera>().enabled = true;
                 camera.GetComponent<RCC_CameraOrbit>().enabled = false;
